@@ -12,7 +12,7 @@ public class LevelDesigner : MonoBehaviour
 	public int[] Level;
 
 	// Use this for initialization
-	public override void Awake ()
+	public virtual void Awake ()
 	{
 	// Awake allocates a new array each time it runs and replaces whatever Level held before,
 	// including any values set in the Inspector for this public field. A component that kept a
@@ -3927,7 +3927,7 @@ public class LevelDesigner : MonoBehaviour
 	Level[3893] = 1;
 	}
 
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 }

@@ -143,7 +143,7 @@ public class LevelManager : MonoBehaviour {
 		{
 			Menu.active=false;
 			end = 7;
-			LevelDesigner = LeveldesignerObject.e;
+			LevelDesigner = LeveldesignerObject.Level;
 			RotatePosition = RotatedesignerObject.f;
 
 			// Example: separator 20 for this level gives end 27 and placement from 21 to 26.
