@@ -490,13 +490,13 @@ public class LevelManager : MonoBehaviour {
 	private bool levelBeginEmpty = false;
 	public void NextLevel()
 	{
-		changeSpeed(Currentlevel);
 	 	// The first call only refreshes speed and saved info; later calls also raise the level.
 	 	if(MyStaticFields.firstanimated)
 		{
 		 	Currentlevel += 1;
 			levelBeginEmpty = false;
 		}
+		changeSpeed(Currentlevel);
 		changeLevelInfo();
 		GameObject go=null;
 		go = GameObject.Find("LevelDesigner");
