@@ -10,6 +10,7 @@ using UnityEngine;
 public class Game
 {
 	public const float FrameTime = 1f / 32;
+	public const string Leaderboard = "HighScores";
 	// The script execution order: LevelManager.Awake reads these tables, so they wake first.
 	static readonly System.Type[] tablesFirst = { typeof(LevelDesigner), typeof(RotateDesigner), typeof(SpeedList), typeof(Seperator), typeof(TotalDamage), typeof(DamageList) };
 
@@ -152,6 +153,7 @@ public class Game
 		soundManager.Impact = player.AddComponent<AudioSource>();
 		player.AddComponent<ScoreUpColl>();
 		player.AddComponent<Delete>().LevelManager = levelManager;
+		player.AddComponent<SendScore>().board = Leaderboard;
 	}
 
 	static IEnumerable<MonoBehaviour> Scripts()

@@ -60,6 +60,20 @@ public static class Program
 		Say("Frame rate shown: {0}", game.frameRate.text);
 		Say("Big cubes passed: their group moved to z {0}", Z(game.bigCubes));
 
+		game.Collide(game.player, GameObject.Find("BigCube"));
+		game.Frame();
+		Say("Touched a big cube: crashed {0}, speed {1}", MyStaticFields.impact, game.camController.playerSpeed);
+		GameObject obstacle = Active("cubetag").First(go => Z(go) > Z(game.player));
+		game.Collide(game.player, obstacle);
+		Say("Hit {0}: score {1}, HighScore saved {2}, on the leaderboard {3}, impact sound playing {4}", Name(obstacle), MyStaticFields.score, PlayerPrefs.GetInt("HighScore"), Social.leaderboards[Game.Leaderboard], game.soundManager.Impact.isPlaying);
+		game.Frames(0.5f);
+		Say("0.5 s later: velocity {0}, scene loads so far {1}", game.camController.guvX.text, game.loads);
+		game.Frames(0.5f);
+		game.Frame();
+		Say("1 s after the crash scene 0 is loaded again (load {0}): level {1}, run going on {2}, menu shown {3}, hero track playing {4}", game.loads, LevelManager.Currentlevel, MyStaticFields.is_start, game.menu.active, game.soundManager.Hero.isPlaying);
+		Say("Level {0} placed: {1}", LevelManager.Currentlevel, Pieces());
+		game.Frames(3);
+		Say("3 s on: z {0:F1}, speed {1}, score {2}", Z(game.player), game.camController.playerSpeed, MyStaticFields.score);
 	}
 
 	static void Say(string format, params object[] args)

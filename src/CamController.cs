@@ -27,6 +27,7 @@ public class CamController : MonoBehaviour
     void Awake()
     {
         MyStaticFields.impact = false;
+        MyStaticFields.highscore = PlayerPrefs.GetInt("HighScore");
         // The stored sensitivity is scaled by 100/4, so the default 0.56 gives 14, the same as the
         // fallback below.
         speed = PlayerPrefs.GetFloat("Sensivity")*100/4;
