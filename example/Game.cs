@@ -133,7 +133,7 @@ public class Game
 		camController.guhY = Child("HeightY", player).AddComponent<GUIText>();
 		camController.guhZ = Child("DepthZ", player).AddComponent<GUIText>();
 		levelManager = player.AddComponent<LevelManager>();
-		foreach (GameObject prefab in prefabs.Values.Where(p => p.transform.parent == null))
+		foreach (GameObject prefab in prefabs.Values)
 		{
 			System.Reflection.FieldInfo field = typeof(LevelManager).GetField(prefab.name);
 			if (field != null)

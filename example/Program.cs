@@ -68,6 +68,7 @@ public static class Program
 		Say("Hit {0}: score {1}, HighScore saved {2}, on the leaderboard {3}, impact sound playing {4}", Name(obstacle), MyStaticFields.score, PlayerPrefs.GetInt("HighScore"), Social.leaderboards[Game.Leaderboard], game.soundManager.Impact.isPlaying);
 		game.Frames(0.5f);
 		Say("0.5 s later: velocity {0}, scene loads so far {1}", game.camController.guvX.text, game.loads);
+		// Scene 0 loads at the end of the second's last frame; its scripts start in the next.
 		game.Frames(0.5f);
 		game.Frame();
 		Say("1 s after the crash scene 0 is loaded again (load {0}): level {1}, run going on {2}, menu shown {3}, hero track playing {4}", game.loads, LevelManager.Currentlevel, MyStaticFields.is_start, game.menu.active, game.soundManager.Hero.isPlaying);
