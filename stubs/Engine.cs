@@ -138,14 +138,14 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>
+	/// There is no physics engine behind the stand-in and its objects have no layers, so there is
+	/// no collision between layers to turn off.
+	/// </summary>
 	public static class Physics
 	{
-		static readonly bool[,] ignored = new bool[32, 32];
-
 		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore)
 		{
-			ignored[layer1, layer2] = ignore;
-			ignored[layer2, layer1] = ignore;
 		}
 	}
 
