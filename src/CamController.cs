@@ -74,7 +74,7 @@ public class CamController : MonoBehaviour
                     startDir.z = Input.acceleration.z;
                     hasInt = true;
                 }
-                dir.x = Input.acceleration.x * speed;
+                dir.x = (Input.acceleration.x - startDir.x) * speed;
                 dir.y =(Input.acceleration.y - startDir.y) * speed ;
 				// A positive z reading is subtracted into the vertical steer, so tilting past that
 				// point still moves the player down.

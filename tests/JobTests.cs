@@ -68,10 +68,11 @@ public class JobTests
 		Input.SetAxis("Horizontal", 0);
 		Input.SetAxis("Vertical", 0);
 		Application.platform = RuntimePlatform.Android;
-		Input.acceleration = new Vector3(0, -0.6f, -0.7f);
+		Input.acceleration = new Vector3(0.3f, -0.6f, -0.7f);
 		game.Frame();
+		Assert.Equal(0, game.player.rigidbody.velocity.x, 2);
 		Assert.Equal(0, game.player.rigidbody.velocity.y, 2);
-		Input.acceleration = new Vector3(0.5f, -0.4f, -0.7f);
+		Input.acceleration = new Vector3(0.8f, -0.4f, -0.7f);
 		game.Frame();
 		Assert.Equal(7, game.player.rigidbody.velocity.x, 2);
 		Assert.Equal(2.8f, game.player.rigidbody.velocity.y, 2);
