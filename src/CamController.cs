@@ -51,11 +51,10 @@ public class CamController : MonoBehaviour
     }
     void Update()
     {
-        bool started = true;
         guvX.text = TargetObj.rigidbody.velocity.ToString();
 
 
-        if (MyStaticFields.is_start == started)
+        if (MyStaticFields.is_start)
         {
 
             if (Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.Android)
@@ -187,9 +186,7 @@ public class CamController : MonoBehaviour
 
         // Uses the same 100/4 scaling as Awake but without the fallback, so a stored 0 gives zero
         // steering.
-        float fsensivity = PlayerPrefs.GetFloat("Sensivity")*100/4;
-
-        speed = fsensivity;
+        speed = PlayerPrefs.GetFloat("Sensivity")*100/4;
 
 
 

@@ -137,9 +137,8 @@ public class LevelManager : MonoBehaviour {
 	/// </summary>
 	public void generatebegin()
 	{
-		bool status=true;
 		cloudlevel = Currentlevel;
-		if(MyStaticFields.is_start == status)
+		if(MyStaticFields.is_start)
 		{
 			Menu.active=false;
 			end = 7;
@@ -206,14 +205,13 @@ public class LevelManager : MonoBehaviour {
 	/// </summary>
 	public float generateDemo(int xstart,int xend)
 	{
-		bool status=true;
 		LevelPosition=xstart;
 		while(LevelPosition<xend)
 		{
 			float turnfront=90;
 			Transform cubePlatform= null;
 			Transform LineSep= null;
-			if(IsMultiple(LevelPosition)== status)
+			if(IsMultiple(LevelPosition))
 				turnfront=0; //MULTI LINE
 			
 			cubePlatform= Instantiate(L[(int)LevelDesigner[LevelPosition]] as Object, new Vector3(0, 0, 0), Quaternion.Euler (new Vector3(turnfront, 0, 0))) as Transform;
@@ -225,7 +223,7 @@ public class LevelManager : MonoBehaviour {
 			ObjectSpeedWater(cubePlatform,LevelPosition,IsMultipleWater(LevelPosition));
 
 
-			if(IsMultiplePosition(LevelPosition) == status)
+			if(IsMultiplePosition(LevelPosition))
 			{
 				LineSep = Instantiate(DemoLine, new Vector3(0, 0, 0), Quaternion.Euler (new Vector3(0, 0, 0)))as Transform;
 				LineSep.position = new Vector3(LineSep.position.x, LineSep.position.y, Object_Z_index + 10+3.5f);
@@ -259,7 +257,6 @@ public class LevelManager : MonoBehaviour {
 	/// </summary>
 	public float generateLevel(int xstart,int xend)
 	{
-		bool status=true;
 		LevelPosition=xstart;
 
 		while(LevelPosition<xend)
@@ -268,7 +265,7 @@ public class LevelManager : MonoBehaviour {
 			Transform cubePlatform= null;
 			Transform LineSep= null;
 			
-			if(IsMultiple(LevelPosition)== status)
+			if(IsMultiple(LevelPosition))
 				turnfront=0; //MULTI LINE
 
 			//EMPTY FIELD PART 
@@ -314,7 +311,7 @@ public class LevelManager : MonoBehaviour {
 
 			// Two-row pieces get a tagged MultiLine at +3.5 and a second line at +13.5, then move
 			// Z by 20.
-			if(IsMultiplePosition(LevelPosition) == status)
+			if(IsMultiplePosition(LevelPosition))
 			{
 				LineSep=getnullCube(LINEARRAY) ;
 				LineSep.transform.tag = "MultiLine";
@@ -346,10 +343,8 @@ public class LevelManager : MonoBehaviour {
 	/// </summary>
 	public Transform getnullCube(ArrayList n)
 	{
-		Transform t;
-		foreach(Transform in1 in n)
+		foreach(Transform t in n)
 		{
-			t=in1;
 			if(t.transform.position.z == 0)
 				return t;
 		}
@@ -413,7 +408,7 @@ public class LevelManager : MonoBehaviour {
 	public void ObjectSpeedBlock(Transform XPlatform, int LevelPosition,bool isGroup)
 	{
 		Rotate platformRotate;
-		if(isGroup != true)
+		if(!isGroup)
 		{
 			platformRotate = XPlatform.GetComponent("Rotate") as Rotate;
 			if(platformRotate)
@@ -421,8 +416,7 @@ public class LevelManager : MonoBehaviour {
 		}
 		else //-------ISGROUP 
 		{
-			Component[] RotatesComps = null;
-			RotatesComps = XPlatform.GetComponentsInChildren(typeof(Rotate));
+			Component[] RotatesComps = XPlatform.GetComponentsInChildren(typeof(Rotate));
 			foreach(Rotate rot in RotatesComps)
 				rot.speed = (int)RotatePosition[LevelPosition];
 		}
@@ -434,12 +428,10 @@ public class LevelManager : MonoBehaviour {
 	/// </summary>
 	public void ObjectSpeedWater(Transform XPlatform, int LevelPosition,bool isGroup)
 	{
-		bool status = true;
-		if(isGroup == status)
+		if(isGroup)
 		{
 			int speedValue = (int)RotatePosition[LevelPosition];
-			Component[] RotatesCompsLeft = null;
-			RotatesCompsLeft = XPlatform.GetComponentsInChildren(typeof(RotateWaterLeft));
+			Component[] RotatesCompsLeft = XPlatform.GetComponentsInChildren(typeof(RotateWaterLeft));
 			foreach(RotateWaterLeft rot in RotatesCompsLeft)
 			{
 				if(speedValue>0)
@@ -447,8 +439,7 @@ public class LevelManager : MonoBehaviour {
 				else if(speedValue<0)
 					rot.speed = speedValue*-1;
 			}
-			Component[] RotatesCompsRight = null;
-			RotatesCompsRight = XPlatform.GetComponentsInChildren(typeof(RotateWaterRight));
+			Component[] RotatesCompsRight = XPlatform.GetComponentsInChildren(typeof(RotateWaterRight));
 			foreach(RotateWaterRight rot in RotatesCompsRight)
 			{
 				if(speedValue>0)
@@ -498,8 +489,7 @@ public class LevelManager : MonoBehaviour {
 		}
 		changeSpeed(Currentlevel);
 		changeLevelInfo();
-		GameObject go=null;
-		go = GameObject.Find("LevelDesigner");
+		GameObject go = GameObject.Find("LevelDesigner");
 		if(go.GetComponent("GUIMANAGER"))
 			go.GetComponent("GUIMANAGER").SendMessage("showAnimationInfo");
 		MyStaticFields.firstanimated = true;
@@ -515,8 +505,7 @@ public class LevelManager : MonoBehaviour {
 		Object_Z_index+=10;
 
 		Object_Z_index+=10;
-		Transform LineEnd;
-		LineEnd = getnullCube(EndPointArray) as Transform;
+		Transform LineEnd = getnullCube(EndPointArray);
 		LineEnd.active = true;
 		LineEnd.position = new Vector3(LineEnd.position.x, LineEnd.position.y, Object_Z_index + 3.5f);
 		Object_Z_index+=10;
@@ -547,8 +536,7 @@ public class LevelManager : MonoBehaviour {
 	public void startGame()
 	{
 		MyStaticFields.is_start=true;
-		Transform LineEnd;
-		LineEnd = getnullCube(EndPointArray) as Transform;
+		Transform LineEnd = getnullCube(EndPointArray);
 		LineEnd.active = true;
 		LineEnd.position = new Vector3(LineEnd.position.x, LineEnd.position.y, Object_Z_index + 3.5f);
 		Object_Z_index+=10;

@@ -16,8 +16,7 @@ public class Rotate : MonoBehaviour {
 	/// Turns only during play, at speed*60 degrees a second around Y.
 	/// </summary>
 	public void Update () {
-		bool status=true;
-		if(MyStaticFields.is_start == status)
+		if(MyStaticFields.is_start)
 			myObjectRotation.transform.Rotate(new Vector3(0,speed*60*Time.deltaTime,0));
 	}
 }

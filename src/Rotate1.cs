@@ -17,9 +17,8 @@ public class Rotate1 : MonoBehaviour {
 	/// play.
 	/// </summary>
 	public void Update () {
-		bool status=true;
 		myObjectRotation.transform.Rotate(new Vector3(0,speed,0));
-		if(MyStaticFields.is_start == status)
+		if(MyStaticFields.is_start)
 			myObjectRotation.transform.Rotate(new Vector3(0,speed*100*Time.deltaTime,0));
 	}
 }

@@ -19,8 +19,7 @@ public class RotateWaterLeft : MonoBehaviour {
 	/// not degrees), pos holding the current direction.
 	/// </summary>
 	public void Update () {
-		bool status=true;
-		if(MyStaticFields.is_start == status)
+		if(MyStaticFields.is_start)
 		{
 			if(pos == 0)
 			{

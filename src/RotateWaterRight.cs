@@ -16,8 +16,7 @@ public class RotateWaterRight : MonoBehaviour {
 	/// Swings like the left part but between 0.35 and 0.9 on the Z quaternion component.
 	/// </summary>
 	public void Update () {
-		bool status=true;
-		if(MyStaticFields.is_start == status)
+		if(MyStaticFields.is_start)
 		{
 			if(pos == 0)
 			{

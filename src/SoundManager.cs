@@ -24,8 +24,7 @@ public class SoundManager : MonoBehaviour {
 	/// </summary>
 	public void changeSound()
 	{
-		bool status=true;
-		if(MyStaticFields.is_start != status)
+		if(!MyStaticFields.is_start)
 		{
 			Hero.Stop();
 			standart.Play();
