@@ -584,6 +584,6 @@ public class LevelManager : MonoBehaviour {
 	/// </summary>
 	float GetDiffcult()
 	{
-		return (TotalDamageObject.g[Currentlevel] *100 / 48835.0f);
+		return (TotalDamageObject.LevelDamage[Currentlevel] *100 / 48835.0f);
 	}
 }

@@ -5,173 +5,173 @@ public class TotalDamage : MonoBehaviour
     /// <summary>
     /// Indexed by level number 1 to 120; slot 0 is never set and stays 0.
     /// </summary>
-    public int[] g;
+    public int[] LevelDamage;
     void Awake()
     {
 
 
 
         // Size 121 keeps this table in step with the other per-level arrays.
-        g = new int[121];
+        LevelDamage = new int[121];
         // Entries never decrease from one level to the next, from 114 at level 1 up to 48835 at
         // level 120.
-        g[1] = 114;
-        g[2] = 116;
-        g[3] = 125;
-        g[4] = 141;
-        g[5] = 145;
-        g[6] = 160;
-        g[7] = 165;
-        g[8] = 172;
-        g[9] = 200;
-        g[10] = 234;
-        g[11] = 295;
-        g[12] = 540;
-        g[13] = 664;
-        g[14] = 968;
-        g[15] = 1052;
+        LevelDamage[1] = 114;
+        LevelDamage[2] = 116;
+        LevelDamage[3] = 125;
+        LevelDamage[4] = 141;
+        LevelDamage[5] = 145;
+        LevelDamage[6] = 160;
+        LevelDamage[7] = 165;
+        LevelDamage[8] = 172;
+        LevelDamage[9] = 200;
+        LevelDamage[10] = 234;
+        LevelDamage[11] = 295;
+        LevelDamage[12] = 540;
+        LevelDamage[13] = 664;
+        LevelDamage[14] = 968;
+        LevelDamage[15] = 1052;
 
-        g[16] = 1266;
+        LevelDamage[16] = 1266;
 
-        g[17] = 1386;
-        g[18] = 1464;
-        g[19] = 1468;
+        LevelDamage[17] = 1386;
+        LevelDamage[18] = 1464;
+        LevelDamage[19] = 1468;
 
-        g[20] = 1532;
+        LevelDamage[20] = 1532;
 
-        g[21] = 1536;
-        g[22] = 1681;
-        g[23] = 1758;
+        LevelDamage[21] = 1536;
+        LevelDamage[22] = 1681;
+        LevelDamage[23] = 1758;
 
-        g[24] = 1764;
+        LevelDamage[24] = 1764;
 
-        g[25] = 1819;
+        LevelDamage[25] = 1819;
 
-        g[26] = 1867;
+        LevelDamage[26] = 1867;
 
-        g[27] = 1930;
-        g[28] = 1981;
-        g[29] = 2100;
+        LevelDamage[27] = 1930;
+        LevelDamage[28] = 1981;
+        LevelDamage[29] = 2100;
 
-        g[30] = 2122;
+        LevelDamage[30] = 2122;
 
-        g[31] = 2148;
-        g[32] = 2164;
-        g[33] = 2421;
-        g[34] = 2576;
+        LevelDamage[31] = 2148;
+        LevelDamage[32] = 2164;
+        LevelDamage[33] = 2421;
+        LevelDamage[34] = 2576;
 
-        g[35] = 2788;
-        g[36] = 2828;
+        LevelDamage[35] = 2788;
+        LevelDamage[36] = 2828;
 
-        g[37] = 2912;
+        LevelDamage[37] = 2912;
 
-        g[38] = 3264;
+        LevelDamage[38] = 3264;
 
-        g[39] = 3273;
+        LevelDamage[39] = 3273;
 
-        g[40] = 3313;
-        g[41] = 3518;
-        g[42] = 3520;
-        g[43] = 3530;
-        g[44] = 3615;
-        g[45] = 3715;
-        g[46] = 3770;
-        g[47] = 3812;
-        g[48] = 3941;
-        g[49] = 4040;
-        g[50] = 4535;
-        g[51] = 5011;
-        g[52] = 5141;
+        LevelDamage[40] = 3313;
+        LevelDamage[41] = 3518;
+        LevelDamage[42] = 3520;
+        LevelDamage[43] = 3530;
+        LevelDamage[44] = 3615;
+        LevelDamage[45] = 3715;
+        LevelDamage[46] = 3770;
+        LevelDamage[47] = 3812;
+        LevelDamage[48] = 3941;
+        LevelDamage[49] = 4040;
+        LevelDamage[50] = 4535;
+        LevelDamage[51] = 5011;
+        LevelDamage[52] = 5141;
 
-        g[53] = 5370;
-        g[54] = 5371;
-        g[55] = 5380;
-        g[56] = 5715;
-        g[57] = 5735;
-        g[58] = 5746;
-        g[59] = 5825;
-        g[60] = 5906;
-        g[61] = 5923;
-        g[62] = 5982;
-        g[63] = 6042;
+        LevelDamage[53] = 5370;
+        LevelDamage[54] = 5371;
+        LevelDamage[55] = 5380;
+        LevelDamage[56] = 5715;
+        LevelDamage[57] = 5735;
+        LevelDamage[58] = 5746;
+        LevelDamage[59] = 5825;
+        LevelDamage[60] = 5906;
+        LevelDamage[61] = 5923;
+        LevelDamage[62] = 5982;
+        LevelDamage[63] = 6042;
 
-        g[64] = 6703;
-        g[65] = 6768;
-        g[66] = 6954;
-        g[67] = 7015;
-        g[68] = 7176;
-        g[69] = 7597;
-        g[70] = 7662;
+        LevelDamage[64] = 6703;
+        LevelDamage[65] = 6768;
+        LevelDamage[66] = 6954;
+        LevelDamage[67] = 7015;
+        LevelDamage[68] = 7176;
+        LevelDamage[69] = 7597;
+        LevelDamage[70] = 7662;
 
-        g[71] = 8057;
+        LevelDamage[71] = 8057;
 
-        g[72] = 10430;
-        g[73] = 11019;
-        g[74] = 11200;
-        g[75] = 11270;
-        g[76] = 11830;
-        g[77] = 11880;
+        LevelDamage[72] = 10430;
+        LevelDamage[73] = 11019;
+        LevelDamage[74] = 11200;
+        LevelDamage[75] = 11270;
+        LevelDamage[76] = 11830;
+        LevelDamage[77] = 11880;
 
-        g[78] = 12048;
-        g[79] = 12145;
-        g[80] = 12180;
-        g[81] = 12480;
+        LevelDamage[78] = 12048;
+        LevelDamage[79] = 12145;
+        LevelDamage[80] = 12180;
+        LevelDamage[81] = 12480;
 
-        g[82] = 12554;
-        g[83] = 12648;
-        g[84] = 12672;
-        g[85] = 13488;
-        g[86] = 13905;
-        g[87] = 14448;
+        LevelDamage[82] = 12554;
+        LevelDamage[83] = 12648;
+        LevelDamage[84] = 12672;
+        LevelDamage[85] = 13488;
+        LevelDamage[86] = 13905;
+        LevelDamage[87] = 14448;
 
-        g[88] = 15144;
+        LevelDamage[88] = 15144;
 
-        g[89] = 15210;
+        LevelDamage[89] = 15210;
 
-        g[90] = 15641;
+        LevelDamage[90] = 15641;
 
-        g[91] = 17073;
+        LevelDamage[91] = 17073;
 
-        g[92] = 18154;
-        g[93] = 18650;
+        LevelDamage[92] = 18154;
+        LevelDamage[93] = 18650;
 
-        g[94] = 18765;
+        LevelDamage[94] = 18765;
 
-        g[95] = 18972;
+        LevelDamage[95] = 18972;
 
-        g[96] = 19251;
+        LevelDamage[96] = 19251;
 
-        g[97] = 19836;
+        LevelDamage[97] = 19836;
 
-        g[98] = 20376;
+        LevelDamage[98] = 20376;
 
-        g[99] = 22518;
+        LevelDamage[99] = 22518;
 
-        g[100] = 24867;
+        LevelDamage[100] = 24867;
 
-        g[101] = 25623;
+        LevelDamage[101] = 25623;
 
-        g[102] = 26496;
-        g[103] = 29493;
-        g[104] = 29772;
+        LevelDamage[102] = 26496;
+        LevelDamage[103] = 29493;
+        LevelDamage[104] = 29772;
 
-        g[105] = 34398;
-        g[106] = 34488;
-        g[107] = 35505;
-        g[108] = 35776;
-        g[109] = 37413;
-        g[110] = 37836;
+        LevelDamage[105] = 34398;
+        LevelDamage[106] = 34488;
+        LevelDamage[107] = 35505;
+        LevelDamage[108] = 35776;
+        LevelDamage[109] = 37413;
+        LevelDamage[110] = 37836;
         //Yeni seviyeler,   
-	    g[111] = 37842; 
-			g[112] = 38412; 
-			g[113] = 40311; 
-			g[114] = 40986; 
-			g[115] = 42399; 
-			g[116] = 44119; 
-			g[117] = 44460; 
-			g[118] = 44496; 
-			g[119] = 44622; 
-			g[120] = 48835; 
+	    LevelDamage[111] = 37842; 
+			LevelDamage[112] = 38412; 
+			LevelDamage[113] = 40311; 
+			LevelDamage[114] = 40986; 
+			LevelDamage[115] = 42399; 
+			LevelDamage[116] = 44119; 
+			LevelDamage[117] = 44460; 
+			LevelDamage[118] = 44496; 
+			LevelDamage[119] = 44622; 
+			LevelDamage[120] = 48835; 
 
 
     }
