@@ -20,7 +20,7 @@ public class CamController : MonoBehaviour
     public GUIText guhY;
     public GUIText guhZ;
     [System.NonSerialized]
-    public static bool hasInt = false;
+    public static bool hasStartDir = false;
     public Vector3 dir;
 
 
@@ -63,7 +63,7 @@ public class CamController : MonoBehaviour
 
                 // The first tilt reading is taken as neutral, so the device's resting angle does
                 // not steer.
-                if (!hasInt)
+                if (!hasStartDir)
                 {
                     startDir.x = Input.acceleration.x;
 
@@ -71,7 +71,7 @@ public class CamController : MonoBehaviour
 
                     startDir.y = Input.acceleration.y;
                     startDir.z = Input.acceleration.z;
-                    hasInt = true;
+                    hasStartDir = true;
                 }
                 dir.x = (Input.acceleration.x - startDir.x) * speed;
                 dir.y =(Input.acceleration.y - startDir.y) * speed ;
@@ -173,7 +173,7 @@ public class CamController : MonoBehaviour
         startDir.x = Input.acceleration.x;
         startDir.y = Input.acceleration.y;
         startDir.z = Input.acceleration.z;
-        hasInt = true;
+        hasStartDir = true;
 
 
 

@@ -3,17 +3,17 @@ using UnityEngine;
 public class EndPoint : MonoBehaviour
 {
 
-    GameObject x;
-    LevelManager L;
+    GameObject playCamera;
+    LevelManager levelManager;
     void Awake()
     {
 
 
 
-        // Relies on an object named "PlayCamera" carrying a LevelManager; if either is absent, L
-        // stays null and the trigger fails.
-        x = GameObject.Find("PlayCamera");
-        L = (LevelManager)x.GetComponent("LevelManager");
+        // Relies on an object named "PlayCamera" carrying a LevelManager; if either is absent,
+        // levelManager stays null and the trigger fails.
+        playCamera = GameObject.Find("PlayCamera");
+        levelManager = (LevelManager)playCamera.GetComponent("LevelManager");
 
 
 
@@ -25,7 +25,7 @@ public class EndPoint : MonoBehaviour
         // The typeof check is never false, so only the tag decides.
         if (other.transform.tag == "MyPlayer" && typeof(LevelManager) != null)
         {
-            L.NextLevel();
+            levelManager.NextLevel();
 
         }
 

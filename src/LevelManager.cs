@@ -51,7 +51,7 @@ public class LevelManager : MonoBehaviour {
 	public Transform DemoLine;
 	public Transform Player;
 
-	public Array L = new Array();
+	public Array Prefabs = new Array();
 	private int[] levelseperator;
 	private int LevelPosition;
 
@@ -129,7 +129,7 @@ public class LevelManager : MonoBehaviour {
 	}
 	// 0.XA1
 	// 1.XA2
-	private int cloudlevel = 1; 
+	private int buildLevel = 1; 
 	GameObject Menu;
 	/// <summary>
 	/// When playing, the range starts at this level's separator entry plus one (or at the entry
@@ -137,7 +137,7 @@ public class LevelManager : MonoBehaviour {
 	/// </summary>
 	public void generatebegin()
 	{
-		cloudlevel = Currentlevel;
+		buildLevel = Currentlevel;
 		if(MyStaticFields.is_start)
 		{
 			Menu.active=false;
@@ -162,25 +162,25 @@ public class LevelManager : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// L maps design index to prefab and must be filled before generatebegin reads it.
+	/// Prefabs maps design index to prefab and must be filled before generatebegin reads it.
 	/// </summary>
 	public void Start () {
-		L[0]=XA1;
-		L[1]=XA2;
-		L[2]=XA3;
-		L[3]=XA4;
-		L[4]=XA5;
+		Prefabs[0]=XA1;
+		Prefabs[1]=XA2;
+		Prefabs[2]=XA3;
+		Prefabs[3]=XA4;
+		Prefabs[4]=XA5;
 
-		L[5]=XB1;
-		L[6]=XB2;
-		L[7]=XB3;
-		L[8]=XB4;
-		L[9]=XB5;
+		Prefabs[5]=XB1;
+		Prefabs[6]=XB2;
+		Prefabs[7]=XB3;
+		Prefabs[8]=XB4;
+		Prefabs[9]=XB5;
 
-		L[10]=XC1;
-		L[11]=XC2;
-		L[12]=XC3;
-		L[13]=XC4;
+		Prefabs[10]=XC1;
+		Prefabs[11]=XC2;
+		Prefabs[12]=XC3;
+		Prefabs[13]=XC4;
 		generatebegin();
 	}
 	public void Update () {
@@ -214,7 +214,7 @@ public class LevelManager : MonoBehaviour {
 			if(IsMultiple(LevelPosition))
 				turnfront=0; //MULTI LINE
 			
-			cubePlatform= Instantiate(L[(int)LevelDesigner[LevelPosition]] as Object, new Vector3(0, 0, 0), Quaternion.Euler (new Vector3(turnfront, 0, 0))) as Transform;
+			cubePlatform= Instantiate(Prefabs[(int)LevelDesigner[LevelPosition]] as Object, new Vector3(0, 0, 0), Quaternion.Euler (new Vector3(turnfront, 0, 0))) as Transform;
 
 			cubePlatform.position = new Vector3(cubePlatform.position.x, cubePlatform.position.y, Object_Z_index);
 			cubePlatform.collider.isTrigger=true;
@@ -299,7 +299,7 @@ public class LevelManager : MonoBehaviour {
 			else if((int)LevelDesigner[LevelPosition] == 0)
 				cubePlatform=getnullCube(XA1ARRAY);
 			else
-				cubePlatform= Instantiate(L[(int)LevelDesigner[LevelPosition]] as Object, new Vector3(0, 0, 0), Quaternion.Euler (new Vector3(turnfront, 0, 0))) as Transform;
+				cubePlatform= Instantiate(Prefabs[(int)LevelDesigner[LevelPosition]] as Object, new Vector3(0, 0, 0), Quaternion.Euler (new Vector3(turnfront, 0, 0))) as Transform;
 
 			//FIRST CUBE
 			cubePlatform.active=true;
@@ -455,7 +455,7 @@ public class LevelManager : MonoBehaviour {
 	/// </summary>
 	public void AddLevel()
 	{
-		if(levelseperator[cloudlevel]+1 == end)
+		if(levelseperator[buildLevel]+1 == end)
 		{
 			addEndLine();
 		}
@@ -501,7 +501,7 @@ public class LevelManager : MonoBehaviour {
 	/// </summary>
 	public void addEndLine()
 	{
-		cloudlevel++;
+		buildLevel++;
 		Object_Z_index+=10;
 
 		Object_Z_index+=10;

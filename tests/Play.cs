@@ -22,7 +22,7 @@ static class Play
 		MyStaticFields.firstanimated = false;
 		MyStaticFields.score = 0;
 		MyStaticFields.highscore = 0;
-		CamController.hasInt = false;
+		CamController.hasStartDir = false;
 		PlayerPrefs.DeleteAll();
 		Social.leaderboards.Clear();
 		Input.acceleration = new Vector3(0, 0, 0);
